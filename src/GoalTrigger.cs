@@ -91,6 +91,7 @@ public class GoalTrigger : MonoBehaviour
 
         Player.transform.GetChild(13).gameObject.SetActive(true);
         Player.transform.GetChild(0).gameObject.SetActive(true);
+        gameOver = true;
     }
     IEnumerator wait()
     {
