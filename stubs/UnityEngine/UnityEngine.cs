@@ -24,6 +24,7 @@ public class GameObject
     public bool activeSelf = true;
     public Transform transform;
     public GameObject gameObject => this;
+
     public GameObject(string name)
     {
         this.name = name;
