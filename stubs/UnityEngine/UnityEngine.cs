@@ -1,12 +1,11 @@
 // Stand-in for the Unity engine, not Unity.
-using System.Collections;
 using System.Reflection;
 
 namespace UnityEngine;
 
 public record struct Vector3(float x, float y, float z)
 {
-    public static Vector3 zero => new(0, 0, 0);
+    public static Vector3 zero => new();
 }
 
 public record struct Quaternion(Vector3 eulerAngles)
@@ -14,7 +13,7 @@ public record struct Quaternion(Vector3 eulerAngles)
     public static Quaternion Euler(float x, float y, float z) => new(new(x, y, z));
 }
 
-public enum RigidbodyConstraints { None, FreezeAll = 126 }
+public enum RigidbodyConstraints { None, FreezeAll }
 
 public class GameObject
 {
@@ -45,7 +44,6 @@ public class GameObject
     {
         if (value && !activeSelf)
         {
-            activeSelf = true;
             components.ForEach(c => c.SendMessage("OnEnable"));
         }
         activeSelf = value;
@@ -87,7 +85,7 @@ public class MonoBehaviour : Component
     public static void print(object message) => Console.WriteLine(message);
     public void Invoke(string methodName, float time) => Time.pending.Add((Time.time + time, () => SendMessage(methodName)));
 
-    public void StartCoroutine(IEnumerator routine)
+    public void StartCoroutine(System.Collections.IEnumerator routine)
     {
         if (routine.MoveNext())
         {
