@@ -14,6 +14,7 @@ Rigidbody body = truck.AddComponent<Rigidbody>();
 Collider truckCollider = truck.AddComponent<Collider>();
 HealthPlayer health = truck.AddComponent<HealthPlayer>();
 health.Healthbarr = new("Healthbarr");
+health.Max_health = 99;
 for (int i = 0; i < 14; i++)
 {
     Hidden("part" + i).transform.SetParent(truck.transform);

@@ -19,7 +19,7 @@ public class HealthPlayer : MonoBehaviour
     }
     public void Decrease_Health()
     {
-        cur_hhealth -= 2f;
+        cur_hhealth = System.Math.Max(cur_hhealth - 2f, 0f);
         float calc_health = cur_hhealth / Max_health;
         SeetHealthbar(calc_health);
         if(Healthbarr.transform.localScale.x==0)
