@@ -27,7 +27,7 @@ public class GoalTrigger : MonoBehaviour
         }
         if(freez)
         {
-            Player.gameObject.GetComponent<Rigidbody>().velocity = Vector3.zero;
+            Player.GetComponent<Rigidbody>().velocity = Vector3.zero;
         }
     }
     public GameObject parking;
@@ -58,7 +58,7 @@ public class GoalTrigger : MonoBehaviour
     {
         if (other.tag == "truck1")
         {
-            Player.gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
+            Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
         }
     }
     void FreezMov()
@@ -69,8 +69,8 @@ public class GoalTrigger : MonoBehaviour
             freez = true;
             Player.transform.localPosition = new Vector3(3.79f, -1.07f, 30.83f);
             Player.transform.localRotation = Quaternion.Euler(359.8295f, 357.263f, 0.4419103f);
-            Stones.transform.gameObject.SetActive(true);
-            gol.gameObject.transform.GetChild(1).transform.gameObject.SetActive(true);
+            Stones.gameObject.SetActive(true);
+            gol.transform.GetChild(1).gameObject.SetActive(true);
         }
     }
 
@@ -87,7 +87,7 @@ public class GoalTrigger : MonoBehaviour
     {
         yield return new WaitForSeconds(5f);
         freez = false; 
-        parking.gameObject.SetActive(false);
+        parking.SetActive(false);
 
         Player.transform.GetChild(13).gameObject.SetActive(true);
         Player.transform.GetChild(0).gameObject.SetActive(true);
