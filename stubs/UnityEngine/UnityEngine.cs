@@ -22,7 +22,6 @@ public class GameObject
     public string name, tag;
     public bool activeSelf = true;
     public Transform transform;
-    public GameObject gameObject => this;
 
     public GameObject(string name)
     {
