@@ -29,11 +29,11 @@ public class HealthPlayer : MonoBehaviour
             GameObject.Find("UIcontroller").GetComponent<UITriger>().flag = true;
         }
     }
-    public void SeetHealthbar(float myyHealth)
+    public void SeetHealthbar(float myHealth)
     {
         if (Healthbarr.transform.localScale.x != 0)
         {
-            Healthbarr.transform.localScale = new Vector3(myyHealth, Healthbarr.transform.localScale.y, Healthbarr.transform.localScale.z);
+            Healthbarr.transform.localScale = new Vector3(myHealth, Healthbarr.transform.localScale.y, Healthbarr.transform.localScale.z);
         }
     }
 }
